@@ -290,6 +290,7 @@ namespace ObriVex_Multi_Downloader
             this.chkShowErrorLog.TabIndex = 20;
             this.chkShowErrorLog.Text = "&Show Error Log";
             this.chkShowErrorLog.UseVisualStyleBackColor = true;
+            this.chkShowErrorLog.CheckedChanged += new System.EventHandler(this.chkShowErrorLog_CheckedChanged);
             // 
             // txtFilename
             // 

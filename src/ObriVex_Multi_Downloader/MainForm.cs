@@ -30,7 +30,7 @@ namespace ObriVex_Multi_Downloader
             base.OnKeyDown(e);
             if (e.KeyCode.Equals(Keys.Delete))
             {
-                // Delete only stops the selected downloads. Their bars stay in the list.
+                // Delete stops the selected downloads, which takes their bars out of the list.
                 foreach (DownloadBar db in pnlActiveDownloads.SelectedDownloads)
                 {
                     db.StopDownload();
@@ -176,7 +176,7 @@ namespace ObriVex_Multi_Downloader
 
         private void btnAddDownload_Click(object sender, EventArgs e)
         {
-            pnlActiveDownloads.AddDownload(txtAddDownload.Text);
+            pnlActiveDownloads.AddDownload(txtAddDownload.Text, txtFilename.Text);
         }
 
         private void btnDownloadClipboard_Click(object sender, EventArgs e)
@@ -288,6 +288,11 @@ namespace ObriVex_Multi_Downloader
         private void chkAutoClear_CheckedChanged(object sender, EventArgs e)
         {
             Settings.Default.AutoClear = chkAutoClear.Checked;
+        }
+
+        private void chkShowErrorLog_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.ShowErrorLog = chkShowErrorLog.Checked;
         }
 
         private void btnMinimizeToTray_Paint(object sender, PaintEventArgs e)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DorroTia.Helpers;
 
-namespace QuateNia
+namespace ObriVex_Multi_Downloader
 {
     class ActiveDownloadsPanel : Panel
     {
@@ -81,7 +81,7 @@ namespace QuateNia
                 DownloadAdded(this, EventArgs.Empty);
         }
 
-        public void AddDownload(string URL)
+        public void AddDownload(string URL, string saveName = null)
         {
             // A URL already in the list is not added again; the existing bar becomes the only
             // selected one instead.
@@ -97,7 +97,8 @@ namespace QuateNia
 
             var bar = new DownloadBar
             {
-                Dock = DockStyle.Top
+                Dock = DockStyle.Top,
+                SaveName = saveName
             };
 
             Controls.Add(bar);
@@ -133,7 +134,7 @@ namespace QuateNia
             }
 
             // Every bar gets BeginDownloadingFile, not only those added just now, so bars that
-            // already existed are started again too.
+            // already existed are started again too, unless their download is still running.
             foreach (var db in DownloadBars)
             {
                 db.BeginDownloadingFile();
@@ -147,7 +148,7 @@ namespace QuateNia
         {
             // Holding Ctrl or Shift keeps the current selection, so clicking a bar adds it to the
             // selection.
-            if (!KeyState.IsKeyPressed(Keys.ControlKey) && !KeyState.IsKeyPressed(Keys.Shift))
+            if (!KeyState.IsKeyPressed(Keys.ControlKey) && !KeyState.IsKeyPressed(Keys.ShiftKey))
             {
                 DeSelectAllDownloads();
             }

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace QuateNia
+namespace ObriVex_Multi_Downloader
 {
     static class Program
     {

@@ -1,4 +1,4 @@
-namespace QuateNia
+namespace ObriVex_Multi_Downloader
 {
     partial class WebpageMinerForm
     {
@@ -14,6 +14,7 @@ namespace QuateNia
         private System.Windows.Forms.CheckBox chkSrc;
         private System.Windows.Forms.CheckBox chkHref;
         private System.Windows.Forms.Button btnPickURL;
+        private System.Windows.Forms.Button btnBuildCurrent;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.CheckBox chkMatchCase;
@@ -57,6 +58,7 @@ namespace QuateNia
             this.txtAdress = new System.Windows.Forms.TextBox();
             this.txtPattern = new System.Windows.Forms.TextBox();
             this.btnPickURL = new System.Windows.Forms.Button();
+            this.btnBuildCurrent = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.chkUseCustom = new System.Windows.Forms.CheckBox();
@@ -215,6 +217,20 @@ namespace QuateNia
             this.btnPickURL.UseVisualStyleBackColor = false;
             this.btnPickURL.Click += new System.EventHandler(this.btnPickURL_Click);
             // 
+            // btnBuildCurrent
+            // 
+            this.btnBuildCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnBuildCurrent.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(238)))), ((int)(((byte)(132)))));
+            this.btnBuildCurrent.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnBuildCurrent.Location = new System.Drawing.Point(273, 179);
+            this.btnBuildCurrent.Name = "btnBuildCurrent";
+            this.btnBuildCurrent.Size = new System.Drawing.Size(50, 20);
+            this.btnBuildCurrent.TabIndex = 22;
+            this.btnBuildCurrent.Text = "&Build";
+            this.toolTip.SetToolTip(this.btnBuildCurrent, "Puts the pattern that the current filters build into the custom pattern box");
+            this.btnBuildCurrent.UseVisualStyleBackColor = false;
+            this.btnBuildCurrent.Click += new System.EventHandler(this.btnBuildCurrent_Click);
+            // 
             // btnCancel
             // 
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -250,6 +266,7 @@ namespace QuateNia
             this.Controls.Add(this.chkUseCustom);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnPickURL);
+            this.Controls.Add(this.btnBuildCurrent);
             this.Controls.Add(this.groupFilter);
             this.Controls.Add(this.txtPattern);
             this.Controls.Add(this.txtAdress);

@@ -6,7 +6,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace QuateNia
+namespace ObriVex_Multi_Downloader
 {
     public partial class WebpageMinerForm : Form
     {
@@ -242,10 +242,7 @@ namespace QuateNia
 
         private string CompletePartialLink(string link)
         {
-            string directory = Path.GetDirectoryName(txtAdress.Text);
-            string uri = directory.TrimEnd('\\') + link;
-            uri = Regex.Replace(uri, @"(?<!http:)\\", "/");
-            return uri.Replace(@"\", "//");
+            return new Uri(new Uri(txtAdress.Text), link).AbsoluteUri;
         }
 
         private string BuildFullLinkPattern()
