@@ -29,7 +29,7 @@ namespace ObriVex_Multi_Downloader.Tests
     {
         protected readonly TestServer Server = new TestServer();
         protected readonly string Folder = Path.Combine(
-            Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ObriVex Tests", Guid.NewGuid().ToString("N"));
+            Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ObriVex Tests " + Guid.NewGuid().ToString("N"));
 
         protected WindowTest()
         {

@@ -101,11 +101,9 @@ namespace ObriVex_Multi_Downloader
 
         private void UpdateColors()
         {
-            BackColor = _isSelected ? SystemColors.Highlight : SystemColors.Control;
-            if (_state == DownloadState.Failed)
-                lblName.ForeColor = Color.Red;
-            else
-                lblName.ForeColor = _isSelected ? SystemColors.HighlightText : SystemColors.ControlText;
+            // A light highlight, so the progress stays visible on a selected bar.
+            BackColor = _isSelected ? Color.LightSteelBlue : SystemColors.Control;
+            lblName.ForeColor = _state == DownloadState.Failed ? Color.Red : SystemColors.ControlText;
         }
 
         private void OnSelectionChanging()
@@ -127,6 +125,9 @@ namespace ObriVex_Multi_Downloader
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+            // The list takes the keys from here on (Delete, Ctrl+C), not the box typed in last.
+            if (Parent != null)
+                Parent.Focus();
             OnSelectionChanging();
             IsSelected = true;
         }
