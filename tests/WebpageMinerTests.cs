@@ -53,18 +53,18 @@ namespace ObriVex_Multi_Downloader.Tests
                     Get<Button>(form, "btnPageDownload").PerformClick();
                     PumpUntil(() => modals.Texts.Contains("All downloads completed!"), "the notice");
 
-                    Assert.Equal(new[] { "files/report-2024.pdf", "img/photo.png", "docs/report.txt", "files/logo.png" },
+                    Assert.Equal(new[] { "files/Report-2024.pdf", "img/photo.PNG", "docs/report.txt", "files/logo.png" },
                         miner.LinksFound.Select(link => link.Replace(Server.Root, "")));
                     Assert.Equal(TestServer.Content("logo.png"), File.ReadAllBytes(Path.Combine(Folder, "logo.png")));
-                    Assert.Equal(TestServer.Content("report-2024.pdf"), File.ReadAllBytes(Path.Combine(Folder, "report-2024.pdf")));
+                    Assert.Equal(TestServer.Content("Report-2024.pdf"), File.ReadAllBytes(Path.Combine(Folder, "Report-2024.pdf")));
                 }
             });
         }
 
         [Theory]
-        [InlineData("report", false, false, new[] { "/files/report-2024.pdf", "/docs/report.txt" })]
+        [InlineData("report", false, false, new[] { "/files/Report-2024.pdf", "/docs/report.txt" })]
         [InlineData("files", false, false, new string[0])]
-        [InlineData("files", true, false, new[] { "/files/report-2024.pdf", "/files/logo.png" })]
+        [InlineData("files", true, false, new[] { "/files/Report-2024.pdf", "/files/logo.png" })]
         [InlineData("Report", false, true, new[] { "/files/Report-2024.pdf" })]
         public void ContainsTermKeepsTheMatchingLinks(string term, bool fullPath, bool matchCase, string[] expected)
         {
@@ -80,15 +80,24 @@ namespace ObriVex_Multi_Downloader.Tests
         [Fact]
         public void BuildFillsThePatternAndACustomPatternGivesItsLinkGroup()
         {
-            OnUiThread(() => Assert.Equal(new[] { "/img/photo.png", "/files/logo.png" }, Mine(miner =>
+            OnUiThread(() =>
             {
-                var pattern = Get<TextBox>(miner, "txtPattern");
-                Get<CheckBox>(miner, "chkUseCustom").Checked = true;
-                Get<CheckBox>(miner, "chkSrc").Checked = false;
-                Get<Button>(miner, "btnBuildCurrent").PerformClick();
-                Assert.Equal(@"(href)=""(?<Link>(https*://|//)[^""]+)""", pattern.Text);
-                pattern.Text = @"src=""(?<Link>[^""]+)""";
-            })));
+                Assert.Equal(new[] { "/img/photo.PNG", "/files/logo.png" }, Mine(miner =>
+                {
+                    var pattern = Get<TextBox>(miner, "txtPattern");
+                    Get<CheckBox>(miner, "chkUseCustom").Checked = true;
+                    Get<CheckBox>(miner, "chkSrc").Checked = false;
+                    Get<Button>(miner, "btnBuildCurrent").PerformClick();
+                    Assert.Equal(@"(href)=""(?<Link>(https*://|//)[^""]+)""", pattern.Text);
+                    pattern.Text = @"src=""(?<Link>[^""]+)""";
+                }));
+                // Without a Link group each match gives an empty link.
+                Assert.Equal(new[] { "", "" }, Mine(miner =>
+                {
+                    Get<CheckBox>(miner, "chkUseCustom").Checked = true;
+                    Get<TextBox>(miner, "txtPattern").Text = @"src=""[^""]+""";
+                }));
+            });
         }
 
         [Fact]
@@ -116,15 +125,22 @@ namespace ObriVex_Multi_Downloader.Tests
             });
         }
 
-        [Fact]
-        public void DeadAddressEnablesTheFormAgainAndLogsTheError()
+        [Theory]
+        [InlineData("gone.html", null)]
+        [InlineData("page.html", "(src")]
+        public void DeadAddressOrBadPatternEnablesTheFormAgainAndLogsTheError(string page, string pattern)
         {
             OnUiThread(() =>
             {
                 using (var miner = new WebpageMinerForm())
                 {
                     miner.Show();
-                    Get<TextBox>(miner, "txtAdress").Text = Server.Root + "gone.html";
+                    Get<TextBox>(miner, "txtAdress").Text = Server.Root + page;
+                    if (pattern != null)
+                    {
+                        Get<CheckBox>(miner, "chkUseCustom").Checked = true;
+                        Get<TextBox>(miner, "txtPattern").Text = pattern;
+                    }
                     Get<Button>(miner, "btnBegin").PerformClick();
                     Assert.False(miner.Enabled);
                     PumpUntil(() => miner.Enabled, "the form to come back");

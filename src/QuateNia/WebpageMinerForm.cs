@@ -92,7 +92,8 @@ namespace ObriVex_Multi_Downloader
             // failure; on success the dialog closes instead.
             Enabled = false;
             // The WebClient is disposed at the end of the completed handler, not here, because the
-            // download is still running when this method returns.
+            // download is still running when this method returns; only a failure to start disposes
+            // it here.
             var webClient = new WebClient();
             webClient.DownloadStringCompleted += webClient_DownloadStringCompleted;
             try
@@ -103,6 +104,7 @@ namespace ObriVex_Multi_Downloader
             }
             catch (Exception ex)
             {
+                webClient.Dispose();
                 Misc.AddErrorLog(ex.Message, txtAdress.Text);
                 Enabled = true;
                 Text = Application.ProductName;
@@ -117,20 +119,30 @@ namespace ObriVex_Multi_Downloader
         {
             if (e.Error == null)
             {
-                if (chkUseCustom.Checked)
+                try
                 {
-                    FindLinksFromCustom(e.Result);
+                    if (chkUseCustom.Checked)
+                    {
+                        FindLinksFromCustom(e.Result);
+                    }
+                    else
+                    {
+                        // Absolute links are collected first, then root-relative ones, so
+                        // LinksFound lists them in that order.
+                        FindFullLinks(e.Result);
+                        FindPartialLinks(e.Result);
+                    }
+                    // Setting DialogResult closes the modal form, which hands LinksFound back to
+                    // the caller.
+                    DialogResult = DialogResult.OK;
                 }
-                else
+                catch (ArgumentException ex)
                 {
-                    // Absolute links are collected first, then root-relative ones, so LinksFound
-                    // lists them in that order.
-                    FindFullLinks(e.Result);
-                    FindPartialLinks(e.Result);
+                    // An invalid custom pattern is logged like a page that failed to download.
+                    Misc.AddErrorLog(ex.Message, txtAdress.Text);
+                    Enabled = true;
+                    Text = Application.ProductName;
                 }
-                // Setting DialogResult closes the modal form, which hands LinksFound back to the
-                // caller.
-                DialogResult = DialogResult.OK;
             }
             else
             {
@@ -150,24 +162,24 @@ namespace ObriVex_Multi_Downloader
 
             foreach (Match m in mc)
             {
-                // Without Match Case both the link and the term are lowered, so the Contains test
-                // below is case-insensitive. The lowered link is also the one stored.
-                string link = chkMatchCase.Checked ? m.Groups["Link"].Value : m.Groups["Link"].Value.ToLower();
-                if (!chkMatchCase.Checked)
-                    txtName.Text = txtName.Text.ToLower();
+                // Without Match Case both the link and the term are compared lowered, so the
+                // Contains test below is case-insensitive. The link is stored as it was found.
+                string link = m.Groups["Link"].Value;
+                string searched = chkMatchCase.Checked ? link : link.ToLower();
+                string term = chkMatchCase.Checked ? txtName.Text : txtName.Text.ToLower();
                 if (chkFilterFilename.Checked)
                 {
                     if (chkSearchFull.Checked)
                     {
-                        if (link.Contains(txtName.Text))
+                        if (searched.Contains(term))
                         {
                             _linksFound.Add(link);
                         }
                     }
                     else
                     {
-                        string filename = Path.GetFileName(link);
-                        if (filename.Contains(txtName.Text))
+                        string filename = Path.GetFileName(searched);
+                        if (filename.Contains(term))
                         {
                             _linksFound.Add(link);
                         }
@@ -190,10 +202,10 @@ namespace ObriVex_Multi_Downloader
 
             foreach (Match m in mc)
             {
-                string link = chkMatchCase.Checked ? m.Groups["Link"].Value : m.Groups["Link"].Value.ToLower();
+                string link = m.Groups["Link"].Value;
                 // A link starting with '/' is treated as root-relative and completed against the
-                // page address. An empty Link value throws here.
-                if (link[0] == '/')
+                // page address. An empty Link value is kept as it is.
+                if (link.StartsWith("/"))
                 {
                     _linksFound.Add(CompletePartialLink(link));
                 }
@@ -212,22 +224,22 @@ namespace ObriVex_Multi_Downloader
 
             foreach (Match m in mc)
             {
-                string link = chkMatchCase.Checked ? m.Groups["Link"].Value : m.Groups["Link"].Value.ToLower();
-                if (!chkMatchCase.Checked)
-                    txtName.Text = txtName.Text.ToLower();
+                string link = m.Groups["Link"].Value;
+                string searched = chkMatchCase.Checked ? link : link.ToLower();
+                string term = chkMatchCase.Checked ? txtName.Text : txtName.Text.ToLower();
                 if (chkFilterFilename.Checked)
                 {
                     if (chkSearchFull.Checked)
                     {
-                        if (link.Contains(txtName.Text))
+                        if (searched.Contains(term))
                         {
                             _linksFound.Add(CompletePartialLink(link));
                         }
                     }
                     else
                     {
-                        string filename = Path.GetFileName(link);
-                        if (filename.Contains(txtName.Text))
+                        string filename = Path.GetFileName(searched);
+                        if (filename.Contains(term))
                         {
                             _linksFound.Add(CompletePartialLink(link));
                         }
@@ -295,8 +307,7 @@ namespace ObriVex_Multi_Downloader
         private void txtPattern_TextChanged(object sender, EventArgs e)
         {
             // A non-empty custom pattern disables the filter group. The Contains Term and Match
-            // Case filters are not applied to custom results at all, but Match Case still lowers
-            // the stored link.
+            // Case filters are not applied to custom results at all.
             groupFilter.Enabled = txtPattern.TextLength == 0;
         }
 
