@@ -50,6 +50,11 @@ namespace ObriVex_Multi_Downloader.Tests
                 using (var form = new MainForm())
                 {
                     form.Show();
+                    // A download that ended before the page's batch is not started again.
+                    Get<TextBox>(form, "txtAddDownload").Text = Server.Root + "files/earlier.bin";
+                    Get<Button>(form, "btnAddDownload").PerformClick();
+                    PumpUntil(() => modals.Texts.Remove("All downloads completed!"), "the first notice");
+                    File.Delete(Path.Combine(Folder, "earlier.bin"));
                     Get<Button>(form, "btnPageDownload").PerformClick();
                     PumpUntil(() => modals.Texts.Contains("All downloads completed!"), "the notice");
 
@@ -57,6 +62,7 @@ namespace ObriVex_Multi_Downloader.Tests
                         miner.LinksFound.Select(link => link.Replace(Server.Root, "")));
                     Assert.Equal(TestServer.Content("logo.png"), File.ReadAllBytes(Path.Combine(Folder, "logo.png")));
                     Assert.Equal(TestServer.Content("Report-2024.pdf"), File.ReadAllBytes(Path.Combine(Folder, "Report-2024.pdf")));
+                    Assert.False(File.Exists(Path.Combine(Folder, "earlier.bin")));
                 }
             });
         }

@@ -133,11 +133,12 @@ namespace ObriVex_Multi_Downloader
                 }
             }
 
-            // Every bar gets BeginDownloadingFile, not only those added just now, so bars that
-            // already existed are started again too, unless their download is still running.
+            // Only the bars that have not ended are started, which leaves the bars added just now;
+            // a bar whose download already runs goes on, and a done or failed bar stays as it is.
             foreach (var db in DownloadBars)
             {
-                db.BeginDownloadingFile();
+                if (!db.Completed)
+                    db.BeginDownloadingFile();
             }
 
             ResumeLayout();
@@ -270,9 +271,8 @@ namespace ObriVex_Multi_Downloader
                     value += d.Progress;
                 }
 
-                // With no bars this is 0 / 0, which is NaN for a float, and casting NaN to int
-                // gives no meaningful progress value.
-                return (int)((value / db.Length) + 0.5);
+                // With no bars there is nothing to average, so the progress is 0.
+                return db.Length == 0 ? 0 : (int)((value / db.Length) + 0.5);
             }
         }
 
