@@ -159,14 +159,14 @@ namespace ObriVex_Multi_Downloader
             string pattern = BuildFullLinkPattern();
             var r = new Regex(pattern, RegexOptions.IgnoreCase);
             MatchCollection mc = r.Matches(input);
+            // Without Match Case both the link and the term are compared lowered, so the
+            // Contains test below is case-insensitive. The link is stored as it was found.
+            string term = chkMatchCase.Checked ? txtName.Text : txtName.Text.ToLower();
 
             foreach (Match m in mc)
             {
-                // Without Match Case both the link and the term are compared lowered, so the
-                // Contains test below is case-insensitive. The link is stored as it was found.
                 string link = m.Groups["Link"].Value;
                 string searched = chkMatchCase.Checked ? link : link.ToLower();
-                string term = chkMatchCase.Checked ? txtName.Text : txtName.Text.ToLower();
                 if (chkFilterFilename.Checked)
                 {
                     if (chkSearchFull.Checked)
@@ -221,12 +221,12 @@ namespace ObriVex_Multi_Downloader
             string pattern = BuildPartialLinkPattern();
             var r = new Regex(pattern, RegexOptions.IgnoreCase);
             MatchCollection mc = r.Matches(input);
+            string term = chkMatchCase.Checked ? txtName.Text : txtName.Text.ToLower();
 
             foreach (Match m in mc)
             {
                 string link = m.Groups["Link"].Value;
                 string searched = chkMatchCase.Checked ? link : link.ToLower();
-                string term = chkMatchCase.Checked ? txtName.Text : txtName.Text.ToLower();
                 if (chkFilterFilename.Checked)
                 {
                     if (chkSearchFull.Checked)
