@@ -29,7 +29,7 @@ namespace ObriVex_Multi_Downloader
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.Label labelPrimary;
+            System.Windows.Forms.Label lblDestination;
             System.Windows.Forms.Label lblFileName;
             System.Windows.Forms.Label lblHtmlTarget;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
@@ -56,20 +56,20 @@ namespace ObriVex_Multi_Downloader
             this.txtFilename = new BSFControls.UserControls.FilenameTextbox();
             this.pnlActiveDownloads = new ObriVex_Multi_Downloader.ActiveDownloadsPanel();
             this.lblPathPick = new ObriVex_Multi_Downloader.PathPickLabel();
-            labelPrimary = new System.Windows.Forms.Label();
+            lblDestination = new System.Windows.Forms.Label();
             lblFileName = new System.Windows.Forms.Label();
             lblHtmlTarget = new System.Windows.Forms.Label();
             this.cmsNotifyIcon.SuspendLayout();
             this.SuspendLayout();
             // 
-            // label1
+            // lblDestination
             // 
-            labelPrimary.AutoSize = true;
-            labelPrimary.Location = new System.Drawing.Point(12, 14);
-            labelPrimary.Name = "label1";
-            labelPrimary.Size = new System.Drawing.Size(60, 13);
-            labelPrimary.TabIndex = 2;
-            labelPrimary.Text = "Destination";
+            lblDestination.AutoSize = true;
+            lblDestination.Location = new System.Drawing.Point(12, 14);
+            lblDestination.Name = "label1";
+            lblDestination.Size = new System.Drawing.Size(60, 13);
+            lblDestination.TabIndex = 2;
+            lblDestination.Text = "Destination";
             // 
             // lblFileName
             // 
@@ -355,7 +355,7 @@ namespace ObriVex_Multi_Downloader
             this.Controls.Add(this.btnAddDownload);
             this.Controls.Add(this.txtAddDownload);
             this.Controls.Add(this.lblPathPick);
-            this.Controls.Add(labelPrimary);
+            this.Controls.Add(lblDestination);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.MinimumSize = new System.Drawing.Size(472, 344);
