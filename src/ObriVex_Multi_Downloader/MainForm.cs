@@ -219,11 +219,11 @@ namespace ObriVex_Multi_Downloader
 
         private void btnPageDownload_Click(object sender, EventArgs e)
         {
-            using (WebpageMinerForm sliceForm = new WebpageMinerForm())
+            using (WebpageMinerForm minerForm = new WebpageMinerForm())
             {
-                if (sliceForm.ShowDialog() == DialogResult.OK)
+                if (minerForm.ShowDialog() == DialogResult.OK)
                 {
-                    pnlActiveDownloads.AddDownloadRange(sliceForm.LinksFound);
+                    pnlActiveDownloads.AddDownloadRange(minerForm.LinksFound);
                 }
             }
         }
