@@ -63,7 +63,7 @@ namespace ObriVex_Multi_Downloader
 
         #region Methods
 
-        private void OnSelectionChanged()
+        private void OnSelectionChanging()
         {
             if (SelectionChanging != null)
                 SelectionChanging(this, EventArgs.Empty);
