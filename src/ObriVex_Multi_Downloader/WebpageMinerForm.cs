@@ -105,9 +105,7 @@ namespace ObriVex_Multi_Downloader
             catch (Exception ex)
             {
                 webClient.Dispose();
-                Misc.AddErrorLog(ex.Message, txtAdress.Text);
-                Enabled = true;
-                Text = Application.ProductName;
+                SearchFailed(ex.Message);
             }
         }
 
@@ -139,19 +137,25 @@ namespace ObriVex_Multi_Downloader
                 catch (ArgumentException ex)
                 {
                     // An invalid custom pattern is logged like a page that failed to download.
-                    Misc.AddErrorLog(ex.Message, txtAdress.Text);
-                    Enabled = true;
-                    Text = Application.ProductName;
+                    SearchFailed(ex.Message);
                 }
             }
             else
             {
-                Misc.AddErrorLog(e.Error.Message, txtAdress.Text);
-                Enabled = true;
-                Text = Application.ProductName;
+                SearchFailed(e.Error.Message);
             }
 
             ((WebClient)sender).Dispose();
+        }
+
+        /// <summary>
+        /// Logs why the page gave no links, and hands the form back with its title.
+        /// </summary>
+        private void SearchFailed(string message)
+        {
+            Misc.AddErrorLog(message, txtAdress.Text);
+            Enabled = true;
+            Text = Application.ProductName;
         }
 
         private void FindFullLinks(string input)
